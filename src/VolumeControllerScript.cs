@@ -1,0 +1,25 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class VolumeControllerScript : MonoBehaviour 
+{
+    public static float CurrentVolume;
+    public Slider Volume;
+
+    private void Update()
+    {
+        CurrentVolume = Volume.value;
+
+        if (CurrentVolume == 0)
+        {
+            AudioListener.pause = true;
+        }
+
+        else if (CurrentVolume == 1)
+        {
+            AudioListener.pause = false;
+        }
+
+
+    }
+}
