@@ -329,5 +329,6 @@ public class MainMenuScript : MonoBehaviour
 
     public void QuitGame()
     {
+        Application.Quit();
     }
 }
