@@ -166,7 +166,7 @@ public static class Scenes
         scene.Guide2 = Make("Guide2", null, false);
         scene.MixListMenu = Make("MixListMenu", null, false);
         Ui<Image>("MixImage", scene.MixListMenu).sprite = Resources.Load<Sprite>("Images/bg_mix");
-        scene.InverseMixListButton = Make("InverseMixListButton", scene.MixListMenu, false);
+        scene.InverseMixListButton = Make("InverseMixListButton", null, false);
         scene.InverseMixListButton.AddComponent<Animator>();
         scene.InverseMixListButton.AddComponent<WarningGuideScript>();
         scene.mixListSound = Sound("MixListSound");

@@ -203,6 +203,8 @@ namespace UnityEngine
             set { local = parentTransform == null ? value : value - parentTransform.position; }
         }
 
+        public Transform parent => parentTransform;
+
         public Vector3 forward => new Vector3(0, 0, 1);
 
         public void SetParent(Transform parent, bool worldPositionStays)
