@@ -66,13 +66,15 @@ public static class Prefabs
     }
 
     // A colour of the FC levels, one layer a colour, with the rays that SideMixScript and
-    // FallingDetectionCollisionScript cast from its sides and its top.
+    // FallingDetectionCollisionScript cast from its sides and its top. A falling colour mixes where it
+    // lands; a mixed one (mcolor) is fallen at once and mixes only when the colour below lends it a
+    // CollisionsScript.
     static GameObject FallingColor(string name, string tag, int layer)
     {
         var g = new GameObject(name) { tag = tag, layer = layer };
         g.AddComponent<BoxCollider2D>();
         g.AddComponent<Rigidbody2D>();
-        g.AddComponent<CollisionsScript>();
+        if (tag == "Falling_Color") g.AddComponent<CollisionsScript>();
         var top = g.AddComponent<FallingDetectionCollisionScript>();
         top.startTopRay = Point(g, 0, 0.55f);
         top.endTopRay = Point(g, 0, 0.65f);

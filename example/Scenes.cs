@@ -233,6 +233,7 @@ public static class Scenes
         gameOver.nextLevelBtn.AddComponent<Image>();
         gameOver.Fb_ShareBtn = Make("Fb_ShareBtn", gameOverMenu, false);
         gameOver.gameOverMenu2 = Make("GameOverMenu2", null, false);
+        Ui<Image>("BackgroundImage", gameOver.gameOverMenu2).sprite = Resources.Load<Sprite>("Images/bg_go");
         gameOver.currentScore2 = Ui<Text>("CurrentScore2", gameOver.gameOverMenu2);
         gameOver.endGameBtn = Make("EndGameBtn", gameOver.gameOverMenu2, false);
 

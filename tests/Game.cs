@@ -20,6 +20,7 @@ public static class Game
         FallingScript.sideMixCount = 0;
         PauseScript.pause = false;
         CollisionsScript.MixFailure = false;
+        CollisionsScript.MixSounds = CollisionsScript.MixFailureSounds = null;
         VolumeControllerScript.CurrentVolume = 1;
         UndoBtnScript.successfulMix = false;
         UndoBtnScript.resultColor = null;
