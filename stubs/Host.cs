@@ -9,7 +9,7 @@ using UnityEngine;
 
 public static class Host
 {
-    public const float FrameTime = 0.02f;
+    public const double FrameTime = 0.02;
 
     public static void Reset()
     {
