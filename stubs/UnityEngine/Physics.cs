@@ -65,19 +65,19 @@ namespace UnityEngine
     }
 
     [Flags]
-    public enum RigidbodyConstraints2D { None = 0, FreezePositionX = 1, FreezePositionY = 2, FreezeRotation = 4 }
+    public enum RigidbodyConstraints2D { None = 0, FreezePositionX = 1, FreezeRotation = 4 }
 
     public enum ForceMode2D { Force, Impulse }
 
     public sealed class Rigidbody2D : Component
     {
         public RigidbodyConstraints2D constraints { get; set; }
-        public float mass { get; set; } = 1;
         public Vector2 velocity { get; set; }
 
+        // With a mass of 1: an impulse changes the velocity at once, a force over the frame's time.
         public void AddForce(Vector2 force, ForceMode2D mode)
         {
-            velocity = velocity + force * ((mode == ForceMode2D.Impulse ? 1 : Time.deltaTime) / mass);
+            velocity = velocity + force * (mode == ForceMode2D.Impulse ? 1 : Time.deltaTime);
         }
     }
 
@@ -88,7 +88,7 @@ namespace UnityEngine
         public Vector3 ScreenToWorldPoint(Vector3 position) { return position; }
     }
 
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+    public enum TouchPhase { Began, Moved, Ended }
 
     public struct Touch
     {
