@@ -23,7 +23,7 @@ public static class Player
     }
 
     // The other colour whose box overlaps this one's (colour boxes are 1 by 1).
-    public static GameObject Meeting(GameObject color)
+    static GameObject Meeting(GameObject color)
     {
         Vector2 p = color.transform.position;
         foreach (var other in GameObject.FindGameObjectsWithTag("Panicking_Color"))

@@ -8,7 +8,7 @@ public static class Prefabs
     // The colours of both modes, in the order of PanickingSceneScript's and FallingScript's lists.
     public static readonly string[] Colors = { "1", "2", "3", "1y2", "1y3", "2y3", "1y2_1", "1y2_2", "1y3_1", "1y3_3", "2y3_2", "2y3_3", "1y2_3", "1y3_2", "2y3_1", "4" };
 
-    public const int FirstColorLayer = 8;
+    const int FirstColorLayer = 8;
 
     public static void Register()
     {

@@ -7,7 +7,7 @@ using UnityEngine.UI;
 public static class Scenes
 {
     public const string First = "intro";
-    public const int PcLevels = 100;
+    const int PcLevels = 100;
 
     // Small PC levels, solvable by the mix rules: the first two colours mix into the third, and the
     // two equal colours left vanish together.
@@ -20,7 +20,7 @@ public static class Scenes
     };
 
     // Where a level's three colours stand: next to each other, as a drag reaches only 0.5 away.
-    public static readonly Vector2[] Places = { new Vector2(-0.6f, 0), new Vector2(0.6f, 0), new Vector2(0.6f, -1.2f) };
+    static readonly Vector2[] Places = { new Vector2(-0.6f, 0), new Vector2(0.6f, 0), new Vector2(0.6f, -1.2f) };
 
     public static void Register()
     {

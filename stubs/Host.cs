@@ -17,7 +17,6 @@ public static class Host
         Engine.scenes.Clear();
         Engine.assets.Clear();
         Engine.destroys.Clear();
-        Engine.errors.Clear();
         Engine.time = 0;
         Engine.activeScene = "";
         Engine.pendingScene = null;
@@ -87,7 +86,6 @@ public static class Host
 
     public static string Scene => Engine.activeScene;
     public static bool Quit => Application.quit;
-    public static IReadOnlyList<string> Errors => Engine.errors;
     public static IReadOnlyList<AudioClip> ClipsPlayed => AudioSource.clipsPlayed;
     public static string StatePlayed(Animator animator) { return animator.state; }
     public static bool Ignored(Collider2D a, Collider2D b) { return Physics2D.ignored.Contains((a, b)); }
