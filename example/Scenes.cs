@@ -81,7 +81,7 @@ public static class Scenes
         menu.OptionsMenu = Make("OptionsMenu");
         var volume = Ui<Slider>("Volume", menu.OptionsMenu);
         volume.value = 1;
-        volume.gameObject.AddComponent<VolumeControllerScript>().Volume = volume;
+        menu.gameObject.AddComponent<VolumeControllerScript>().Volume = volume;
         menu.ScoresMenu = Make("ScoresMenu", null, false);
         menu.HighScore1 = Ui<Text>("HighScore1", menu.ScoresMenu);
         menu.HighScore2 = Ui<Text>("HighScore2", menu.ScoresMenu);
@@ -166,7 +166,7 @@ public static class Scenes
         scene.Guide2 = Make("Guide2", null, false);
         scene.MixListMenu = Make("MixListMenu", null, false);
         Ui<Image>("MixImage", scene.MixListMenu).sprite = Resources.Load<Sprite>("Images/bg_mix");
-        scene.InverseMixListButton = Make("InverseMixListButton", null, false);
+        scene.InverseMixListButton = Make("InverseMixListButton", scene.MixListMenu, false);
         scene.InverseMixListButton.AddComponent<Animator>();
         scene.InverseMixListButton.AddComponent<WarningGuideScript>();
         scene.mixListSound = Sound("MixListSound");

@@ -21,7 +21,7 @@ public static class Game
         PauseScript.pause = false;
         CollisionsScript.MixFailure = false;
         CollisionsScript.MixSounds = CollisionsScript.MixFailureSounds = null;
-        VolumeControllerScript.CurrentVolume = 1;
+        VolumeControllerScript.CurrentVolume = 0;
         UndoBtnScript.successfulMix = false;
         UndoBtnScript.resultColor = null;
         WarningGuideScript.restartGuide = false;

@@ -40,6 +40,8 @@ public class MenuTests
     public void A4_OptionsMenuAndVolume()
     {
         var menu = Menu(0);
+        Host.Frame();
+        Assert.Equal(1, Game.Find<AudioSource>("MenuMusic").volume);
         menu.DisplayOptionsMenu();
         Assert.True(Game.Shown("OptionsMenu") && Game.Shown("WhiteBG"));
         var slider = Game.Find<Slider>("Volume");

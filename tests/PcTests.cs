@@ -56,10 +56,12 @@ public class PcTests
     [Fact]
     public void B1_LevelAboveThirtyShowsGuideTwoAndTheInverseList()
     {
-        Level(31, 30);
+        var level = Level(31, 30);
         Host.Run(1.5f);
         Assert.True(MixButtonGuidesScript.guide2 && !MixButtonGuidesScript.guide1);
         Assert.True(Animator("MixButton", "Guide2") && !Animator("MixButton", "Guide1"));
+        level.DisplayMixList();
+        Host.Frame();
         Assert.True(Game.Shown("InverseMixListButton") && WarningGuideScript.inverseGuide);
         Assert.True(Animator("InverseMixListButton", "inverseGuide"));
         Assert.False(Game.Shown("MixGuide(Clone)"));
