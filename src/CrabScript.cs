@@ -184,7 +184,7 @@ public class CrabScript : MonoBehaviour {
 		}
 		else if (ColorName == "fcolor_4(Clone)" || ColorName == "mcolor_4(Clone)") {
 			collisionDetection = false;
-			Instantiate(AnimationsScript.mixtureAnimations[21], gameObject.transform.position, Quaternion.identity);
+			Instantiate(AnimationsScript.mixtureAnimations[22], gameObject.transform.position, Quaternion.identity);
 			AudioSource.PlayClipAtPoint(CollisionsScript.MixSounds[Random.Range(1, 7)], transform.position);
 			ColumnJump();
 			crabColor1 = Instantiate(FallingScript.colors[15], new Vector2(1.1f, -2.3f), Quaternion.identity);

@@ -16,6 +16,7 @@ public class DistanceGuideScript : MonoBehaviour {
 		foreach(GameObject panickingColor in panickingColors) {
 			if (panickingColor.gameObject.transform.position.x < 1 && panickingColor.gameObject.transform.position.x > -1) {
 				middleColor = true;
+				break;
 			}
 			else {
 				middleColor = false;

@@ -52,14 +52,14 @@ public class DragScript : MonoBehaviour {
 			}
 
 			if (touchedColor != null) {
-				if (touchedColor.gameObject.transform.position.y - startingPos.y > .5 || touchedColor.gameObject.transform.position.y - startingPos.y < -.5 && !mixed) {
+				if ((touchedColor.gameObject.transform.position.y - startingPos.y > .5 || touchedColor.gameObject.transform.position.y - startingPos.y < -.5) && !mixed) {
 					Destroy(touchedColor.gameObject.GetComponent<PanickingColorsCollisionDetectionScript>());
 					touchedColor.gameObject.transform.gameObject.tag = "Panicking_Color";
 					interaction = false;
 					touchedColor = null;
 					BackToPos();
 				}
-				else if (touchedColor.gameObject.transform.position.x - startingPos.x > .5 || touchedColor.gameObject.transform.position.x - startingPos.x < -.5 && !mixed){
+				else if ((touchedColor.gameObject.transform.position.x - startingPos.x > .5 || touchedColor.gameObject.transform.position.x - startingPos.x < -.5) && !mixed){
 					Destroy(touchedColor.gameObject.GetComponent<PanickingColorsCollisionDetectionScript>());
 					touchedColor.gameObject.transform.gameObject.tag = "Panicking_Color";
 					interaction = false;

@@ -42,6 +42,7 @@ public class FacebookScript : MonoBehaviour {
 	{
 		if (FB.IsInitialized) {
 			FB.ActivateApp ();
+			DealWithFBMenus (FB.IsLoggedIn);
 		} else {
 			Debug.Log ("Failed to Initialize the Facebook SDK");
 		}

@@ -70,7 +70,7 @@ public class FallingDetectionCollisionScript : MonoBehaviour
 
 	void EndCheck()
 	{
-		if (TopHit.collider.gameObject != null) {
+		if (TopHit.collider != null) {
 			//Destroying Script:
 			Destroy (TopHit.collider.gameObject.GetComponent<CollisionsScript> ());
 

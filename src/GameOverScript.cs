@@ -100,7 +100,7 @@ public class GameOverScript : MonoBehaviour
         SaveCount++;
         if (SaveCount == 1) {
             Instantiate(Resources.Load("Prefabs/FallingColors/SaveGameObject") as GameObject, new Vector2(0, 0), Quaternion.identity);
-            saver = GameObject.Find("SaveGameObject");
+            saver = GameObject.Find("SaveGameObject(Clone)");
             Destroy(saver, 2);
         }
     }

@@ -48,6 +48,8 @@ public class MixerScript : MonoBehaviour
     /// appear where the target sat rather than where the chosen blob arrived from.
     /// </summary>
     void OnCollisionEnter2D(Collision2D mix){
+        // The other blob's callback for a contact that has already mixed: both are on their way out.
+        if(firstColor == mix.gameObject && secondColor == gameObject && UndoBtnScript.successfulMix) return;
         // The blob receiving the callback is always first, and the pair rules in Mix are written
         // in this first-then-second order.
         firstColor = gameObject;
@@ -123,8 +125,8 @@ public class MixerScript : MonoBehaviour
             // after this blob is destroyed. The sound plays at this blob's transform.position,
             // which can differ from mix_position when the tag picked the other blob.
             AudioSource.PlayClipAtPoint(PanickingSceneScript.MixSounds[0], transform.position);
-            // Set to true in every branch that destroys the pair, and set to false only in the
-            // listed failure branches.
+            // Set to true in every branch that destroys the pair, and set to false in the failure
+            // branches.
             UndoBtnScript.successfulMix = true;
         }
         //primary colors mixing animations & spawning secondary colors
@@ -781,9 +783,9 @@ public class MixerScript : MonoBehaviour
         //general agitation
         else{
             // Reached by every pair not listed above, including reversed orders of listed pairs.
-            // It plays a failure sound and nothing else; successfulMix is not written here and
-            // keeps its value from an earlier collision.
+            // It plays a failure sound, and like the listed failures leaves nothing to undo.
             AudioSource.PlayClipAtPoint(PanickingSceneScript.MixFailureSounds[Random.Range(0, 8)], transform.position);
+            UndoBtnScript.successfulMix = false;
         }
     }
 }

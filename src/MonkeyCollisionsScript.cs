@@ -883,6 +883,9 @@ public class MonkeyCollisionsScript : MonoBehaviour {
 			Instantiate (FallingScript.colors [15], finalPosition, Quaternion.identity);			
 		}
 		}
+		else {
+			hasCollided = false;
+		}
 	}
 }
 }

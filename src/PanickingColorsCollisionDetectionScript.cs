@@ -56,6 +56,8 @@ public class PanickingColorsCollisionDetectionScript : MonoBehaviour
     /// </summary>
     private void OnCollisionEnter2D(Collision2D mix)
     {
+        // The other piece's callback for a contact that has already mixed: both are on their way out.
+        if (firstColor == mix.gameObject && secondColor == gameObject && UndoBtnScript.successfulMix) return;
         // Only the first contact counts. Without this guard, a piece that keeps bumping into
         // others would overwrite the undo state and could run Mix more than once.
         if (!hasCollided)

@@ -39,6 +39,11 @@ public class PowerButtonScript : MonoBehaviour
 
   void Update()
   {
+    if (FallingScript.sideMixCount < 3)
+    {
+      PowerAvailable = false;
+    }
+
     if (PowerAvailable == true)
     {
       CurrentPowerBtnImg.sprite = PowerBtnImg_4;
@@ -245,6 +250,8 @@ public class PowerButtonScript : MonoBehaviour
       if (PowerAvailable == true)
       {
         PowerAvailable = false;
+
+        FallingScript.sideMixCount -= 3;
 
         snake.GetComponent<SpriteRenderer>().sortingOrder = 8;
 

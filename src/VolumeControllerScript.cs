@@ -15,7 +15,7 @@ public class VolumeControllerScript : MonoBehaviour
             AudioListener.pause = true;
         }
 
-        else if (CurrentVolume == 1)
+        else
         {
             AudioListener.pause = false;
         }

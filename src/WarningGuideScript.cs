@@ -25,7 +25,7 @@ public class WarningGuideScript : MonoBehaviour
 
         if (inverseGuide && gameObject.name == "InverseMixListButton")
         {
-            BtnAnim.SetBool("inverseGuide", true);
+            gameObject.GetComponent<Animator>().SetBool("inverseGuide", true);
         }
 	}
 }

@@ -1,3 +1,4 @@
+using System.Collections;
 using UnityEngine;
 
 public class WaveScript : MonoBehaviour {
@@ -12,9 +13,19 @@ public class WaveScript : MonoBehaviour {
         ColorHit = WaveDestruction.gameObject;
         ColorPosition = WaveDestruction.gameObject.transform.position;
         ColorName = WaveDestruction.gameObject.name;
-        Invoke("WavePower", 1.9f);
-        Invoke("WaveSplash", 2);
+        StartCoroutine(WaveHit(ColorHit, ColorPosition, ColorName));
 
+      }
+
+     //Each colour hit keeps its own values until its destruction and splash
+     IEnumerator WaveHit(GameObject colorHit, Vector2 colorPosition, string colorName){
+        yield return new WaitForSeconds(1.9f);
+        ColorHit = colorHit;
+        WavePower();
+        yield return new WaitForSeconds(0.1f);
+        ColorPosition = colorPosition;
+        ColorName = colorName;
+        WaveSplash();
       }
      
      //Destructing the game object

@@ -28,6 +28,7 @@ public static class Host
         Application.quit = false;
         FB.IsInitialized = FB.IsLoggedIn = false;
         FB.user = null;
+        FB.savedLogin = false;
         FB.shared.Clear();
     }
 
@@ -91,6 +92,7 @@ public static class Host
     public static bool Ignored(Collider2D a, Collider2D b) { return Physics2D.ignored.Contains((a, b)); }
 
     public static string FacebookUser { get { return FB.user; } set { FB.user = value; } }
+    public static bool FacebookSavedLogin { set { FB.savedLogin = value; } }
     public static IReadOnlyList<string> FacebookPermissions => FB.permissions;
     public static IReadOnlyList<Uri> FacebookShared => FB.shared;
 }

@@ -39,6 +39,19 @@ public class FacebookTests
     }
 
     [Fact]
+    public void D1_ALoginKeptFromAnEarlierRunShowsTheUserAtTheStart()
+    {
+        Game.Fresh();
+        Host.FacebookUser = "Ana";
+        Host.FacebookSavedLogin = true;
+        Host.LoadScene("main_menu");
+        Host.Frame();
+        Assert.True(Game.Shown("DialogLoggedIn") && !Game.Shown("DialogLoggedOut"));
+        Assert.Equal("Hi there, Ana", Game.Find<Text>("UserName").text);
+        Assert.NotNull(Game.Find<Image>("ProfilePic").sprite);
+    }
+
+    [Fact]
     public void D1_CancelledLoginKeepsTheLoggedOutDialog()
     {
         var facebook = Facebook("main_menu");

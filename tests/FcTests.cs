@@ -288,6 +288,21 @@ public class FcTests
     }
 
     [Fact]
+    public void C6_TwoButtonsShareOneCharge()
+    {
+        var power = Charged(1);
+        var other = Object.Instantiate(power.gameObject, Vector2.right, Quaternion.identity).GetComponent<PowerButtonScript>();
+        Host.Run(0.04f);
+        Assert.True(power.PowerAvailable && other.PowerAvailable);
+        power.Power_1();
+        Host.Frame();
+        other.Power_1();
+        Assert.Equal(0, FallingScript.sideMixCount);
+        Assert.False(other.PowerAvailable);
+        Assert.Equal("pwr_btn_1", other.CurrentPowerBtnImg.sprite.name);
+    }
+
+    [Fact]
     public void C6_InverseMixPowerSplitsAMixedColour()
     {
         var power = Charged(1);
@@ -311,14 +326,17 @@ public class FcTests
     {
         var power = Charged(1);
         var low = Land("fcolor_1", -1.1f);
+        var other = Land("fcolor_3", 1.1f);
         var high = Land("fcolor_2", -1.1f, 0.5f);
         power.Power_2();
         var wave = GameObject.Find("Wave(Clone)");
         Assert.Equal(-1.3f, wave.transform.position.y, 3);
         Assert.Equal(0, FallingScript.sideMixCount);
         Host.Trigger("OnTriggerEnter2D", wave, low);
+        Host.Frame();
+        Host.Trigger("OnTriggerEnter2D", wave, other);
         Host.Run(2.1f);
-        Assert.True(low == null && high != null);
+        Assert.True(low == null && other == null && high != null);
         Host.Run(1.5f);
         Assert.True(high != null);
         Host.Run(0.6f);

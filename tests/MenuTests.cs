@@ -51,7 +51,7 @@ public class MenuTests
         Assert.Equal(0, Game.Find<AudioSource>("MenuMusic").volume);
         slider.value = 0.5f;
         Host.Frame();
-        Assert.True(AudioListener.pause);
+        Assert.False(AudioListener.pause);
         slider.value = 1;
         Host.Run(0.04f);
         Assert.False(AudioListener.pause);

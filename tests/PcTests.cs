@@ -61,6 +61,7 @@ public class PcTests
         Assert.True(MixButtonGuidesScript.guide2 && !MixButtonGuidesScript.guide1);
         Assert.True(Animator("MixButton", "Guide2") && !Animator("MixButton", "Guide1"));
         level.DisplayMixList();
+        Object.Instantiate(GameObject.Find("RestartLevelButton"), Vector2.right, Quaternion.identity);
         Host.Frame();
         Assert.True(Game.Shown("InverseMixListButton") && WarningGuideScript.inverseGuide);
         Assert.True(Animator("InverseMixListButton", "inverseGuide"));
@@ -155,6 +156,28 @@ public class PcTests
             Assert.Equal((0.6f, 2.4f), (UndoBtnScript.resultColor.transform.position.x, UndoBtnScript.resultColor.transform.position.y));
             Assert.Equal(4, Colors().Length);
         }
+    }
+
+    // Both colours carry a mixer, so the contact reaches a mixer on each side.
+    static void MixOnce<T>() where T : Component, new()
+    {
+        Level(1, 0);
+        GameObject a = Color("pcolor_1"), b = Color("pcolor_2");
+        a.tag = "Chosen_Color";
+        a.AddComponent<T>();
+        b.AddComponent<T>();
+        Host.Frame();
+        Host.Collide(a, b);
+        Host.Frame();
+        Assert.Equal(2, Colors().Count(c => c.name == "pcolor_1y2(Clone)"));
+        Assert.Equal(2, Colors().Length);
+    }
+
+    [Fact]
+    public void B3_TwoColoursThatBothCarryAMixerMixOnce()
+    {
+        MixOnce<PanickingColorsCollisionDetectionScript>();
+        MixOnce<MixerScript>();
     }
 
     [Fact]

@@ -1,5 +1,6 @@
 // Plain stand-in for the Facebook SDK for Unity (a sign-in and share service): no network. The login
-// answers with the user that the host set, or cancelled when none is set; API answers from that user.
+// answers with the user that the host set, or cancelled when none is set; Init logs that user in when
+// the host says the device kept a login from an earlier run; API answers from that user.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -40,6 +41,7 @@ namespace Facebook.Unity
     public static class FB
     {
         internal static string user;
+        internal static bool savedLogin;
         internal static List<string> permissions = new List<string>();
         internal static readonly List<Uri> shared = new List<Uri>();
 
@@ -49,6 +51,7 @@ namespace Facebook.Unity
         public static void Init(InitDelegate onInitComplete, HideUnityDelegate onHideUnity)
         {
             IsInitialized = true;
+            IsLoggedIn = savedLogin && user != null;
             onInitComplete();
         }
 
