@@ -17,7 +17,7 @@ public class WaveScript : MonoBehaviour {
 
       }
 
-     //Each colour hit keeps its own values until its destruction and splash
+     //Each color hit keeps its own values until its destruction and splash
      IEnumerator WaveHit(GameObject colorHit, Vector2 colorPosition, string colorName){
         yield return new WaitForSeconds(1.9f);
         ColorHit = colorHit;

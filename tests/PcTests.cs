@@ -61,6 +61,7 @@ public class PcTests
         Assert.True(MixButtonGuidesScript.guide2 && !MixButtonGuidesScript.guide1);
         Assert.True(Animator("MixButton", "Guide2") && !Animator("MixButton", "Guide1"));
         level.DisplayMixList();
+        // A second button with a warning guide starts after the inverse-list button.
         Object.Instantiate(GameObject.Find("RestartLevelButton"), Vector2.right, Quaternion.identity);
         Host.Frame();
         Assert.True(Game.Shown("InverseMixListButton") && WarningGuideScript.inverseGuide);
