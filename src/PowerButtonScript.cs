@@ -112,7 +112,7 @@ public class PowerButtonScript : MonoBehaviour
     // The Charged Mix Power
     if (PowerAvailable == true)
     {
-      GameObject Wave = Instantiate(Resources.Load("Prefabs/FallingColors/Wave") as GameObject, new Vector2(0, -1.3f), Quaternion.identity);
+      Instantiate(Resources.Load("Prefabs/FallingColors/Wave") as GameObject, new Vector2(0, -1.3f), Quaternion.identity);
 
       StartCoroutine(WaitForTheWave());
 
@@ -416,9 +416,9 @@ public class PowerButtonScript : MonoBehaviour
       MeltPosition = obj.gameObject.transform.position;
       Destroy(obj.gameObject);
 
-      float MeltRandom = (int)Random.Range(1, 4);
+      int MeltRandom = Random.Range(1, 4);
 
-      GameObject Melt = Instantiate(Resources.Load("Prefabs/FallingColors/melt" + MeltRandom) as GameObject, MeltPosition, Quaternion.identity);
+      Instantiate(Resources.Load("Prefabs/FallingColors/melt" + MeltRandom) as GameObject, MeltPosition, Quaternion.identity);
     }
   }
 
