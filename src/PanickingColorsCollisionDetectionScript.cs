@@ -66,9 +66,9 @@ public class PanickingColorsCollisionDetectionScript : MonoBehaviour
             // does nothing.
             hasCollided = true;
 
-            // gameObject.gameObject is the same object as gameObject, so firstColor is always the
-            // piece that owns this script, and secondColor is always the one it hit.
-            firstColor = gameObject.gameObject;
+            // firstColor is always the piece that owns this script, and secondColor is always the
+            // one it hit.
+            firstColor = gameObject;
             // The other body can be any object with a collider. Mix compares its name, and the
             // GetComponent calls below assume it has a PanickingColorsLocatorScript.
             secondColor = mix.gameObject;
