@@ -30,177 +30,177 @@ public class InverseMixPower : MonoBehaviour {
     void OnCollisionEnter2D(Collision2D mix)
     {
         GameObject thisColor = gameObject;
-        GameObject resultColor = mix.gameObject;
-        //получаем из выпавших снаряда и корсага цвета
+        GameObject otherColor = mix.gameObject;
+        //A primary evens out a shade that leans to the other primary: the secondary comes back
         if (thisColor.name == "mcolor_1(Clone)" || thisColor.name == "fcolor_1(Clone)")
         {
-            if (resultColor.name == "mcolor_1y2_2(Clone)" || resultColor.name == "fcolor_1y2_2(Clone)")
+            if (otherColor.name == "mcolor_1y2_2(Clone)" || otherColor.name == "fcolor_1y2_2(Clone)")
             {
                 Destroy(thisColor);
-                Destroy(resultColor);
-                Instantiate(AnimationsScript.mixtureAnimations[Random.Range(1, 4)], resultColor.gameObject.transform.position, Quaternion.identity);
-                Instantiate(FallingScript.colors[3], resultColor.gameObject.transform.position, Quaternion.identity);
+                Destroy(otherColor);
+                Instantiate(AnimationsScript.mixtureAnimations[Random.Range(1, 4)], otherColor.gameObject.transform.position, Quaternion.identity);
+                Instantiate(FallingScript.colors[3], otherColor.gameObject.transform.position, Quaternion.identity);
                 AudioSource.PlayClipAtPoint(CollisionsScript.MixSounds[Random.Range(1, 7)], transform.position);
             }
-            else if (resultColor.name == "mcolor_1y3_3(Clone)" || resultColor.name == "fcolor_1y3_3(Clone)")
+            else if (otherColor.name == "mcolor_1y3_3(Clone)" || otherColor.name == "fcolor_1y3_3(Clone)")
             {
                 Destroy(thisColor);
-                Destroy(resultColor);
-                Instantiate(AnimationsScript.mixtureAnimations[Random.Range(4, 6)], resultColor.gameObject.transform.position, Quaternion.identity);
-                Instantiate(FallingScript.colors[4], resultColor.gameObject.transform.position, Quaternion.identity);
+                Destroy(otherColor);
+                Instantiate(AnimationsScript.mixtureAnimations[Random.Range(4, 6)], otherColor.gameObject.transform.position, Quaternion.identity);
+                Instantiate(FallingScript.colors[4], otherColor.gameObject.transform.position, Quaternion.identity);
                 AudioSource.PlayClipAtPoint(CollisionsScript.MixSounds[Random.Range(1, 7)], transform.position);
             }
         }
         else if (thisColor.name == "mcolor_2(Clone)" || thisColor.name == "fcolor_2(Clone)")
         {
-            if (resultColor.name == "mcolor_1y2_1(Clone)" || resultColor.name == "fcolor_1y2_1(Clone)")
+            if (otherColor.name == "mcolor_1y2_1(Clone)" || otherColor.name == "fcolor_1y2_1(Clone)")
             {
                 Destroy(thisColor);
-                Destroy(resultColor);
-                Instantiate(AnimationsScript.mixtureAnimations[Random.Range(1, 4)], resultColor.gameObject.transform.position, Quaternion.identity);
-                Instantiate(FallingScript.colors[3], resultColor.gameObject.transform.position, Quaternion.identity);
+                Destroy(otherColor);
+                Instantiate(AnimationsScript.mixtureAnimations[Random.Range(1, 4)], otherColor.gameObject.transform.position, Quaternion.identity);
+                Instantiate(FallingScript.colors[3], otherColor.gameObject.transform.position, Quaternion.identity);
                 AudioSource.PlayClipAtPoint(CollisionsScript.MixSounds[Random.Range(1, 7)], transform.position);
             }
-            else if(resultColor.name == "mcolor_2y3_3(Clone)" || resultColor.name == "fcolor_2y3_3(Clone)")
+            else if(otherColor.name == "mcolor_2y3_3(Clone)" || otherColor.name == "fcolor_2y3_3(Clone)")
             {
                 Destroy(thisColor);
-                Destroy(resultColor);
-                Instantiate(AnimationsScript.mixtureAnimations[Random.Range(6, 8)], resultColor.gameObject.transform.position, Quaternion.identity);
-                Instantiate(FallingScript.colors[5], resultColor.gameObject.transform.position, Quaternion.identity);
+                Destroy(otherColor);
+                Instantiate(AnimationsScript.mixtureAnimations[Random.Range(6, 8)], otherColor.gameObject.transform.position, Quaternion.identity);
+                Instantiate(FallingScript.colors[5], otherColor.gameObject.transform.position, Quaternion.identity);
                 AudioSource.PlayClipAtPoint(CollisionsScript.MixSounds[Random.Range(1, 7)], transform.position);
             }
         }
         else if (thisColor.name == "mcolor_3(Clone)" || thisColor.name == "fcolor_3(Clone)")
         {
-            if (resultColor.name == "mcolor_1y3_1(Clone)" || resultColor.name == "fcolor_1y3_1(Clone)")
+            if (otherColor.name == "mcolor_1y3_1(Clone)" || otherColor.name == "fcolor_1y3_1(Clone)")
             {
                 Destroy(thisColor);
-                Destroy(resultColor);
-                Instantiate(AnimationsScript.mixtureAnimations[Random.Range(4, 6)], resultColor.gameObject.transform.position, Quaternion.identity);
-                Instantiate(FallingScript.colors[4], resultColor.gameObject.transform.position, Quaternion.identity);
+                Destroy(otherColor);
+                Instantiate(AnimationsScript.mixtureAnimations[Random.Range(4, 6)], otherColor.gameObject.transform.position, Quaternion.identity);
+                Instantiate(FallingScript.colors[4], otherColor.gameObject.transform.position, Quaternion.identity);
                 AudioSource.PlayClipAtPoint(CollisionsScript.MixSounds[Random.Range(1, 7)], transform.position);
             }
-            else if (resultColor.name == "mcolor_2y3_2(Clone)" || resultColor.name == "fcolor_2y3_2(Clone)")
+            else if (otherColor.name == "mcolor_2y3_2(Clone)" || otherColor.name == "fcolor_2y3_2(Clone)")
             {
                 Destroy(thisColor);
-                Destroy(resultColor);
-                Instantiate(AnimationsScript.mixtureAnimations[Random.Range(6, 8)], resultColor.gameObject.transform.position, Quaternion.identity);
-                Instantiate(FallingScript.colors[5], resultColor.gameObject.transform.position, Quaternion.identity);
+                Destroy(otherColor);
+                Instantiate(AnimationsScript.mixtureAnimations[Random.Range(6, 8)], otherColor.gameObject.transform.position, Quaternion.identity);
+                Instantiate(FallingScript.colors[5], otherColor.gameObject.transform.position, Quaternion.identity);
                 AudioSource.PlayClipAtPoint(CollisionsScript.MixSounds[Random.Range(1, 7)], transform.position);
             }
         }
-        //получаем комбинации цветов при взрыве снаряда
+        //A shade meets the opposite shade or the primary that evens it out: the secondary comes back
         else if (thisColor.name == "mcolor_1y2_1(Clone)" || thisColor.name == "fcolor_1y2_1(Clone)")
         {
-            if (resultColor.name == "mcolor_1y2_2(Clone)" || resultColor.name == "fcolor_1y2_2(Clone)")
+            if (otherColor.name == "mcolor_1y2_2(Clone)" || otherColor.name == "fcolor_1y2_2(Clone)")
             {
                 Destroy(thisColor);
-                Destroy(resultColor);
-                Instantiate(AnimationsScript.mixtureAnimations[Random.Range(1, 4)], resultColor.gameObject.transform.position, Quaternion.identity);
-                Instantiate(FallingScript.colors[3], resultColor.gameObject.transform.position, Quaternion.identity);
+                Destroy(otherColor);
+                Instantiate(AnimationsScript.mixtureAnimations[Random.Range(1, 4)], otherColor.gameObject.transform.position, Quaternion.identity);
+                Instantiate(FallingScript.colors[3], otherColor.gameObject.transform.position, Quaternion.identity);
                 AudioSource.PlayClipAtPoint(CollisionsScript.MixSounds[Random.Range(1, 7)], transform.position);
             }
-            else if (resultColor.name == "mcolor_2(Clone)" || resultColor.name == "fcolor_2(Clone)")
+            else if (otherColor.name == "mcolor_2(Clone)" || otherColor.name == "fcolor_2(Clone)")
             {
                 Destroy(thisColor);
-                Destroy(resultColor);
-                Instantiate(AnimationsScript.mixtureAnimations[Random.Range(1, 4)], resultColor.gameObject.transform.position, Quaternion.identity);
-                Instantiate(FallingScript.colors[3], resultColor.gameObject.transform.position, Quaternion.identity);
+                Destroy(otherColor);
+                Instantiate(AnimationsScript.mixtureAnimations[Random.Range(1, 4)], otherColor.gameObject.transform.position, Quaternion.identity);
+                Instantiate(FallingScript.colors[3], otherColor.gameObject.transform.position, Quaternion.identity);
                 AudioSource.PlayClipAtPoint(CollisionsScript.MixSounds[Random.Range(1, 7)], transform.position);
             }
         }
         else if (thisColor.name == "mcolor_1y2_2(Clone)" || thisColor.name == "fcolor_1y2_2(Clone)")
         {
-            if (resultColor.name == "mcolor_1y2_1(Clone)" || resultColor.name == "fcolor_1y2_1(Clone)")
+            if (otherColor.name == "mcolor_1y2_1(Clone)" || otherColor.name == "fcolor_1y2_1(Clone)")
             {
                 Destroy(thisColor);
-                Destroy(resultColor);
-                Instantiate(AnimationsScript.mixtureAnimations[Random.Range(1, 4)], resultColor.gameObject.transform.position, Quaternion.identity);
-                Instantiate(FallingScript.colors[3], resultColor.gameObject.transform.position, Quaternion.identity);
+                Destroy(otherColor);
+                Instantiate(AnimationsScript.mixtureAnimations[Random.Range(1, 4)], otherColor.gameObject.transform.position, Quaternion.identity);
+                Instantiate(FallingScript.colors[3], otherColor.gameObject.transform.position, Quaternion.identity);
                 AudioSource.PlayClipAtPoint(CollisionsScript.MixSounds[Random.Range(1, 7)], transform.position);
             }
-            else if (resultColor.name == "mcolor_1(Clone)" || resultColor.name == "fcolor_1(Clone)")
+            else if (otherColor.name == "mcolor_1(Clone)" || otherColor.name == "fcolor_1(Clone)")
             {
                 Destroy(thisColor);
-                Destroy(resultColor);
-                Instantiate(AnimationsScript.mixtureAnimations[Random.Range(1, 4)], resultColor.gameObject.transform.position, Quaternion.identity);
-                Instantiate(FallingScript.colors[3], resultColor.gameObject.transform.position, Quaternion.identity);
+                Destroy(otherColor);
+                Instantiate(AnimationsScript.mixtureAnimations[Random.Range(1, 4)], otherColor.gameObject.transform.position, Quaternion.identity);
+                Instantiate(FallingScript.colors[3], otherColor.gameObject.transform.position, Quaternion.identity);
                 AudioSource.PlayClipAtPoint(CollisionsScript.MixSounds[Random.Range(1, 7)], transform.position);
             }
         }
         else if (thisColor.name == "mcolor_1y3_1(Clone)" || thisColor.name == "fcolor_1y3_1(Clone)")
         {
-            if (resultColor.name == "mcolor_1y3_3(Clone)" || resultColor.name == "fcolor_1y3_3(Clone)")
+            if (otherColor.name == "mcolor_1y3_3(Clone)" || otherColor.name == "fcolor_1y3_3(Clone)")
             {
                 Destroy(thisColor);
-                Destroy(resultColor);
-                Instantiate(AnimationsScript.mixtureAnimations[Random.Range(4, 6)], resultColor.gameObject.transform.position, Quaternion.identity);
-                Instantiate(FallingScript.colors[4], resultColor.gameObject.transform.position, Quaternion.identity);
+                Destroy(otherColor);
+                Instantiate(AnimationsScript.mixtureAnimations[Random.Range(4, 6)], otherColor.gameObject.transform.position, Quaternion.identity);
+                Instantiate(FallingScript.colors[4], otherColor.gameObject.transform.position, Quaternion.identity);
                 AudioSource.PlayClipAtPoint(CollisionsScript.MixSounds[Random.Range(1, 7)], transform.position);
             }
-            else if (resultColor.name == "mcolor_3(Clone)" || resultColor.name == "fcolor_3(Clone)")
+            else if (otherColor.name == "mcolor_3(Clone)" || otherColor.name == "fcolor_3(Clone)")
             {
                 Destroy(thisColor);
-                Destroy(resultColor);
-                Instantiate(AnimationsScript.mixtureAnimations[Random.Range(4, 6)], resultColor.gameObject.transform.position, Quaternion.identity);
-                Instantiate(FallingScript.colors[4], resultColor.gameObject.transform.position, Quaternion.identity);
+                Destroy(otherColor);
+                Instantiate(AnimationsScript.mixtureAnimations[Random.Range(4, 6)], otherColor.gameObject.transform.position, Quaternion.identity);
+                Instantiate(FallingScript.colors[4], otherColor.gameObject.transform.position, Quaternion.identity);
                 AudioSource.PlayClipAtPoint(CollisionsScript.MixSounds[Random.Range(1, 7)], transform.position);
             }
         }
         else if (thisColor.name == "mcolor_1y3_3(Clone)" || thisColor.name == "fcolor_1y3_3(Clone)")
         {
-            if (resultColor.name == "mcolor_1y3_1(Clone)" || resultColor.name == "fcolor_1y3_1(Clone)")
+            if (otherColor.name == "mcolor_1y3_1(Clone)" || otherColor.name == "fcolor_1y3_1(Clone)")
             {
                 Destroy(thisColor);
-                Destroy(resultColor);
-                Instantiate(AnimationsScript.mixtureAnimations[Random.Range(4, 6)], resultColor.gameObject.transform.position, Quaternion.identity);
-                Instantiate(FallingScript.colors[4], resultColor.gameObject.transform.position, Quaternion.identity);
+                Destroy(otherColor);
+                Instantiate(AnimationsScript.mixtureAnimations[Random.Range(4, 6)], otherColor.gameObject.transform.position, Quaternion.identity);
+                Instantiate(FallingScript.colors[4], otherColor.gameObject.transform.position, Quaternion.identity);
                 AudioSource.PlayClipAtPoint(CollisionsScript.MixSounds[Random.Range(1, 7)], transform.position);
             }
-            else if (resultColor.name == "mcolor_1(Clone)" || resultColor.name == "fcolor_1(Clone)")
+            else if (otherColor.name == "mcolor_1(Clone)" || otherColor.name == "fcolor_1(Clone)")
             {
                 Destroy(thisColor);
-                Destroy(resultColor);
-                Instantiate(AnimationsScript.mixtureAnimations[Random.Range(4, 6)], resultColor.gameObject.transform.position, Quaternion.identity);
-                Instantiate(FallingScript.colors[4], resultColor.gameObject.transform.position, Quaternion.identity);
+                Destroy(otherColor);
+                Instantiate(AnimationsScript.mixtureAnimations[Random.Range(4, 6)], otherColor.gameObject.transform.position, Quaternion.identity);
+                Instantiate(FallingScript.colors[4], otherColor.gameObject.transform.position, Quaternion.identity);
                 AudioSource.PlayClipAtPoint(CollisionsScript.MixSounds[Random.Range(1, 7)], transform.position);
             }
         }
         else if (thisColor.name == "mcolor_2y3_2(Clone)" || thisColor.name == "fcolor_2y3_2(Clone)")
         {
-            if (resultColor.name == "mcolor_2y3_3(Clone)" || resultColor.name == "fcolor_2y3_3(Clone)")
+            if (otherColor.name == "mcolor_2y3_3(Clone)" || otherColor.name == "fcolor_2y3_3(Clone)")
             {
                 Destroy(thisColor);
-                Destroy(resultColor);
-                Instantiate(AnimationsScript.mixtureAnimations[Random.Range(6, 8)], resultColor.gameObject.transform.position, Quaternion.identity);
-                Instantiate(FallingScript.colors[5], resultColor.gameObject.transform.position, Quaternion.identity);
+                Destroy(otherColor);
+                Instantiate(AnimationsScript.mixtureAnimations[Random.Range(6, 8)], otherColor.gameObject.transform.position, Quaternion.identity);
+                Instantiate(FallingScript.colors[5], otherColor.gameObject.transform.position, Quaternion.identity);
                 AudioSource.PlayClipAtPoint(CollisionsScript.MixSounds[Random.Range(1, 7)], transform.position);
             }
-            else if (resultColor.name == "mcolor_3(Clone)" || resultColor.name == "fcolor_3(Clone)")
+            else if (otherColor.name == "mcolor_3(Clone)" || otherColor.name == "fcolor_3(Clone)")
             {
                 Destroy(thisColor);
-                Destroy(resultColor);
-                Instantiate(AnimationsScript.mixtureAnimations[Random.Range(6, 8)], resultColor.gameObject.transform.position, Quaternion.identity);
-                Instantiate(FallingScript.colors[5], resultColor.gameObject.transform.position, Quaternion.identity);
+                Destroy(otherColor);
+                Instantiate(AnimationsScript.mixtureAnimations[Random.Range(6, 8)], otherColor.gameObject.transform.position, Quaternion.identity);
+                Instantiate(FallingScript.colors[5], otherColor.gameObject.transform.position, Quaternion.identity);
                 AudioSource.PlayClipAtPoint(CollisionsScript.MixSounds[Random.Range(1, 7)], transform.position);
             }
         }
         else if (thisColor.name == "mcolor_2y3_3(Clone)" || thisColor.name == "fcolor_2y3_3(Clone)")
         {
-            if (resultColor.name == "mcolor_2y3_2(Clone)" || resultColor.name == "fcolor_2y3_2(Clone)")
+            if (otherColor.name == "mcolor_2y3_2(Clone)" || otherColor.name == "fcolor_2y3_2(Clone)")
             {
                 Destroy(thisColor);
-                Destroy(resultColor);
-                Instantiate(AnimationsScript.mixtureAnimations[Random.Range(6, 8)], resultColor.gameObject.transform.position, Quaternion.identity);
-                Instantiate(FallingScript.colors[5], resultColor.gameObject.transform.position, Quaternion.identity);
+                Destroy(otherColor);
+                Instantiate(AnimationsScript.mixtureAnimations[Random.Range(6, 8)], otherColor.gameObject.transform.position, Quaternion.identity);
+                Instantiate(FallingScript.colors[5], otherColor.gameObject.transform.position, Quaternion.identity);
                 AudioSource.PlayClipAtPoint(CollisionsScript.MixSounds[Random.Range(1, 7)], transform.position);
             }
-            else if (resultColor.name == "mcolor_2(Clone)" || resultColor.name == "fcolor_2(Clone)")
+            else if (otherColor.name == "mcolor_2(Clone)" || otherColor.name == "fcolor_2(Clone)")
             {
                 Destroy(thisColor);
-                Destroy(resultColor);
-                Instantiate(AnimationsScript.mixtureAnimations[Random.Range(6, 8)], resultColor.gameObject.transform.position, Quaternion.identity);
-                Instantiate(FallingScript.colors[5], resultColor.gameObject.transform.position, Quaternion.identity);
+                Destroy(otherColor);
+                Instantiate(AnimationsScript.mixtureAnimations[Random.Range(6, 8)], otherColor.gameObject.transform.position, Quaternion.identity);
+                Instantiate(FallingScript.colors[5], otherColor.gameObject.transform.position, Quaternion.identity);
                 AudioSource.PlayClipAtPoint(CollisionsScript.MixSounds[Random.Range(1, 7)], transform.position);
             }
         }
